@@ -1,15 +1,23 @@
+using System;
+using System.IO;
 using ITools;
 
 namespace ITools
 {
     /// <summary>
-    /// Log has empty bodies here, so Write calls in the OCR code have no effect on their own;
-    /// behaviour comes only from these members.
+    /// Appends one line a call to LogFileName in the working directory, by default with the time
+    /// in front. The first line of a run is marked, and writes from several threads are taken
+    /// one at a time.
     /// </summary>
     public static class Log
     {
+        private static readonly object sync = new object();
+
         static Log()
         {
+            First = true;
+            WriteTime = true;
+            LogFileName = "DalbeLio.log";
         }
 
         private static bool First { get; set; }
@@ -19,10 +27,18 @@ namespace ITools
 
         public static void Write(string msg)
         {
+            Write(msg, WriteTime);
         }
 
         public static void Write(string msg, bool t)
         {
+            string line = (t ? DateTime.Now.ToString("yyyy.MM.dd HH:mm:ss") + " " : "") + msg;
+            lock (sync)
+            {
+                if (First) line = "=== " + line;
+                First = false;
+                File.AppendAllText(LogFileName, line + Environment.NewLine);
+            }
         }
     }
 }

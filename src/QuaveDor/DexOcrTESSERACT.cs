@@ -152,7 +152,7 @@ namespace QuaveDor
             string ocrtext = "";
             string txtfilename = "";
 
-            String tessdata = System.Environment.CurrentDirectory + "\\tessdata";
+            String tessdata = Path.Combine(System.Environment.CurrentDirectory, "tessdata");
             path2 = path;
             // Builds the working copy by replacing the last four characters of the source path
             // with "2.jpg", so "page.tif" becomes "page2.jpg". This assumes a three-letter
@@ -302,7 +302,7 @@ namespace QuaveDor
 
 
 
-            String tessdata =  System.Environment.CurrentDirectory + "\\tessdata";
+            String tessdata =  Path.Combine(System.Environment.CurrentDirectory, "tessdata");
             ITools.Log.Write("Kép betöltés: "+path);
             // Tesseract is given JPEG input only. Any other extension is first loaded through a
             // PictureBox and re-saved as JPEG under tempfiles in the working directory. fname's
@@ -314,7 +314,7 @@ namespace QuaveDor
                 PictureBox pbtmp = new PictureBox();
                 pbtmp.Load(path);
                 
-                path2 = System.Environment.CurrentDirectory + "\\tempfiles\\" + fname.Substring(0,(fname.Length-4) )+ ".jpg";
+                path2 = Path.Combine(System.Environment.CurrentDirectory, "tempfiles", fname.Substring(0,(fname.Length-4) )+ ".jpg");
                 pbtmp.Image.Save(path2, System.Drawing.Imaging.ImageFormat.Jpeg);
             }
             else
@@ -357,10 +357,9 @@ namespace QuaveDor
                     }
                     if (orientation != Tesseract.Orientation.PageUp)
                     {
-                        string[] fileparts=path2.Split('\\');
                         // This is a relative path, so it resolves against the process's current
                         // directory, like tempfiles above.
-                        path3="tempfiles\\"+fileparts[fileparts.Length-1];
+                        path3=Path.Combine("tempfiles", Path.GetFileName(path2));
 
                         ITools.Log.Write("Tesseract szövegirány nemjó");
                         if (orientation == Tesseract.Orientation.PageRight)
