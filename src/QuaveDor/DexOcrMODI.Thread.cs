@@ -40,19 +40,20 @@ namespace QuaveDor
             {
                 Log.Write("MODI ocr hiba " + n.ToString() + "oldal: " + ex.Message);
             }
-            dv.Rows[n - 1].Cells[1].Value = ok ? "Karakterfelismerés befejezve" : "Karakterfelismerés sikertelen";
+            if (dv.IsHandleCreated) dv.BeginInvoke((MethodInvoker)delegate { dv.Rows[n - 1].Cells[1].Value = ok ? "Karakterfelismerés befejezve" : "Karakterfelismerés sikertelen"; });
             if (m != null && ok)
             {
                 File.WriteAllText(path.Substring(0, path.Length - 3) + "txt", "\n\n" + ocrtext, Encoding.Unicode);
-                m.ocrfinished++;
+                lock (m) m.ocrfinished++;
             }
             if (m2 != null)
             {
                 PicturesOcrForm.ocrresultdata tmpocrdata = default(PicturesOcrForm.ocrresultdata);
                 tmpocrdata.number = n - 1;
                 tmpocrdata.textfromocr = ocrtext;
-                m2.ocrresults.Add(tmpocrdata);
-                if (m2.ocrfilelist2.Count == m2.ocrresults.Count)
+                int done;
+                lock (m2.ocrresults) { m2.ocrresults.Add(tmpocrdata); done = m2.ocrresults.Count; }
+                if (m2.ocrfilelist2.Count == done)
                 {
                     int ocrfiller = m2.ocrresults.Count(r => r.textfromocr.Length == 0);
                     if (ok && !m2.forceex) MessageBox.Show("A megadott " + m2.ocrresults.Count.ToString() + " oldal karakterfelismerése  befejeződött!  ", "Információ", MessageBoxButtons.OK, MessageBoxIcon.Information);

@@ -48,8 +48,7 @@ namespace QuaveDor
 
         /// <summary>
         /// The check passes only if the InprocServer32 path text contains "12.0". OpenSubKey
-        /// returns null for a missing key, and that null is not checked below the MODI.Document
-        /// level.
+        /// returns null for a missing key, and any missing key or value counts as not installed.
         /// </summary>
         private bool isMODI2007Install()
         {
@@ -59,14 +58,14 @@ namespace QuaveDor
             if (key != null)//van egy rekord
             {
                 Microsoft.Win32.RegistryKey clsid = key.OpenSubKey("CLSID"); // ugorjunk bele és nézzük a CLSID egyedi kulcsot
-                string vs = clsid.GetValue("") as string; // lekérjük az értékét, ami a GUID-ra hivatkozik
+                string vs = clsid?.GetValue("") as string; // lekérjük az értékét, ami a GUID-ra hivatkozik
                 if (!string.IsNullOrEmpty(vs))//ha nincs üres a GUID hivatkozásunk...
                 {
                     Microsoft.Win32.RegistryKey perClassesKey = Microsoft.Win32.Registry.ClassesRoot.OpenSubKey("CLSID"); // nyissuk meg a per class adattartalmat
-                    Microsoft.Win32.RegistryKey perSubCLSIDKey = perClassesKey.OpenSubKey(vs); // nyissuk meg a GUID kulcsot
-                    Microsoft.Win32.RegistryKey inProcServer32Key = perSubCLSIDKey.OpenSubKey("InprocServer32"); // keressük meg belőle az InprocServer32-t
-                    string v = inProcServer32Key.GetValue("") as string;// kérjük le az értékét
-                    is2007 = v.Contains("12.0");//van-e benne, hogy 12?
+                    Microsoft.Win32.RegistryKey perSubCLSIDKey = perClassesKey?.OpenSubKey(vs); // nyissuk meg a GUID kulcsot
+                    Microsoft.Win32.RegistryKey inProcServer32Key = perSubCLSIDKey?.OpenSubKey("InprocServer32"); // keressük meg belőle az InprocServer32-t
+                    string v = inProcServer32Key?.GetValue("") as string;// kérjük le az értékét
+                    is2007 = v != null && v.Contains("12.0");//van-e benne, hogy 12?
                 }
             }
             if (is2007) Log.Write("MODI elérhető"); else Log.Write("MODI nincs telepítve");
@@ -75,8 +74,8 @@ namespace QuaveDor
 
         /// <summary>
         /// Reads the server DLL's file version, so major version 12 is detected even when the path
-        /// text lacks "12.0". GetVersionInfo throws if the registry value is null or the file is
-        /// missing.
+        /// text lacks "12.0". A missing key or value counts as not installed; GetVersionInfo throws
+        /// if the file is missing.
         /// </summary>
         private bool isMODI2007Install2()
         {
@@ -85,15 +84,18 @@ namespace QuaveDor
             if (key != null)//van egy rekord
             {
                 Microsoft.Win32.RegistryKey clsid = key.OpenSubKey("CLSID"); // ugorjunk bele és nézzük a CLSID egyedi kulcsot
-                string vs = clsid.GetValue("") as string; // lekérjük az értékét, ami a GUID-ra hivatkozik
+                string vs = clsid?.GetValue("") as string; // lekérjük az értékét, ami a GUID-ra hivatkozik
                 if (!string.IsNullOrEmpty(vs))//ha nincs üres a GUID hivatkozásunk...
                 {
                     Microsoft.Win32.RegistryKey perClassesKey = Microsoft.Win32.Registry.ClassesRoot.OpenSubKey("CLSID"); // nyissuk meg a per class adattartalmat
-                    Microsoft.Win32.RegistryKey perSubCLSIDKey = perClassesKey.OpenSubKey(vs); // nyissuk meg a GUID kulcsot
-                    Microsoft.Win32.RegistryKey inProcServer32Key = perSubCLSIDKey.OpenSubKey("InprocServer32"); // keressük meg belőle az InprocServer32-t
-                    string v = inProcServer32Key.GetValue("") as string;// kérjük le az értékét
-                    System.Diagnostics.FileVersionInfo myFileVersionInfo = System.Diagnostics.FileVersionInfo.GetVersionInfo(v);
-                    is2007 = myFileVersionInfo.FileMajorPart == 12;//van-e benne, hogy 12?
+                    Microsoft.Win32.RegistryKey perSubCLSIDKey = perClassesKey?.OpenSubKey(vs); // nyissuk meg a GUID kulcsot
+                    Microsoft.Win32.RegistryKey inProcServer32Key = perSubCLSIDKey?.OpenSubKey("InprocServer32"); // keressük meg belőle az InprocServer32-t
+                    string v = inProcServer32Key?.GetValue("") as string;// kérjük le az értékét
+                    if (v != null)
+                    {
+                        System.Diagnostics.FileVersionInfo myFileVersionInfo = System.Diagnostics.FileVersionInfo.GetVersionInfo(v);
+                        is2007 = myFileVersionInfo.FileMajorPart == 12;//van-e benne, hogy 12?
+                    }
                 }
             }
             if (is2007) Log.Write("MODI elérhető");else Log.Write("MODI nincs telepítve");
@@ -106,7 +108,7 @@ namespace QuaveDor
         /// </summary>
         private void showmodiprogress(int progress, ref bool cancel)
         {
-            dv.Rows[n-1].Cells[1].Value = progress.ToString() + "%";
+            if (dv.IsHandleCreated) dv.BeginInvoke((MethodInvoker)delegate { dv.Rows[n-1].Cells[1].Value = progress.ToString() + "%"; });
         }
 
         /// <summary>

@@ -84,7 +84,7 @@ namespace QuaveDor
                          i += r.Next(0, 4);
                      }
                  // Row n-1 is this page's grid row, so n is one-based.
-                 dv.Rows[n-1].Cells[1].Value = i.ToString() + "%";   
+                 d(i.ToString());
             }
              catch (Exception )
              {
@@ -115,8 +115,8 @@ namespace QuaveDor
 
 
         /// <summary>
-        /// Marshals the progress text onto the grid's UI thread through BeginInvoke. Elsewhere the
-        /// worker threads write cells directly.
+        /// Marshals the progress text onto the grid's UI thread through BeginInvoke, while the grid
+        /// has its window; a closed window's grid is left alone.
         /// </summary>
         private void d(string progress)
         {
@@ -124,7 +124,18 @@ namespace QuaveDor
             {
                 dv.Rows[n - 1].Cells[1].Value = progress.ToString() + "%";
             };
-            dv.BeginInvoke(action);
+            if (dv.IsHandleCreated) dv.BeginInvoke(action);
+        }
+        /// <summary>
+        /// Marshals a text into column c of this page's grid row, as d does for the progress.
+        /// </summary>
+        private void cell(int c, string text)
+        {
+            MethodInvoker action = delegate
+            {
+                dv.Rows[n - 1].Cells[c].Value = text;
+            };
+            if (dv.IsHandleCreated) dv.BeginInvoke(action);
         }
         /// <summary>
         /// Rotates a clone of the source image and writes it to dest as JPEG. Any existing dest
@@ -143,6 +154,9 @@ namespace QuaveDor
             tmppic.Image = imgtorotate;
             if (File.Exists(dest)) File.Delete(dest);
             tmppic.Image.Save(dest, System.Drawing.Imaging.ImageFormat.Jpeg);
+            imgtorotate.Dispose();
+            myImage.Dispose();
+            tmppic.Dispose();
         }
 
         private void tesseractocrfile_thread()
@@ -176,7 +190,7 @@ namespace QuaveDor
                 {
                     // Before recognition this cell shows the page number followed by %, not a
                     // progress figure.
-                    dv.Rows[n - 1].Cells[1].Value = n.ToString() + "%";
+                    d(n.ToString());
                     engine.DefaultPageSegMode = PageSegMode.Auto;
                     Tesseract.Orientation orientation = Tesseract.Orientation.PageUp;
                     float confidence;
@@ -203,15 +217,16 @@ namespace QuaveDor
                                         sr.WriteLine(ocrtext);
                                         sr.Close();
                                         ocrend = true;
-                                        dv.Rows[n - 1].Cells[1].Value = "Karakterfelismerés befejezve";
+                                        cell(1, "Karakterfelismerés befejezve");
                                     }
                                 }
                                 catch (Exception ) {
+                                    timer2.Stop();
                                     ocrtext = "";
                                     sr.WriteLine(ocrtext);
                                     sr.Close();
                                     ocrend = true;
-                                    dv.Rows[n - 1].Cells[1].Value = "Karakterfelismerés befejezve - üres oldal";
+                                    cell(1, "Karakterfelismerés befejezve - üres oldal");
                                 
                                 }
                             }
@@ -257,7 +272,7 @@ namespace QuaveDor
                                         page.DetectBestOrientation(out orientation, out confidence);
 
                                         ocrtext = "\n\n";
-                                        dv.Rows[n - 1].Cells[1].Value = "2%";
+                                        d("2");
                                         if (orientation == Tesseract.Orientation.PageUp)
                                         {
                                             timer2.Start();
@@ -271,18 +286,19 @@ namespace QuaveDor
                                         sr.WriteLine(ocrtext);
                                         sr.Close();
                                         ocrend = true;
-                                        dv.Rows[n - 1].Cells[1].Value = "Karakterfelismerés befejezve";
+                                        cell(1, "Karakterfelismerés befejezve");
                                     }
                                 }
                             }
                         }
                     }
                 // The counter is raised only when no exception reached the outer catch. A page
-                // that fails there is never counted. The increment is not synchronized across the
-                // worker threads.
-                m.ocrfinished++;
+                // that fails there is never counted.
+                lock (m) m.ocrfinished++;
                 } catch(Exception ex)
             {
+                timer2.Stop();
+                sr.Close();
                 ITools.Log.Write("Tesseract ocr hiba "+n.ToString()+"oldal");
                 MessageBox.Show("Hiba történt a szövegfelismerés során! - " + ex.Message, "Figyelmeztetés", MessageBoxButtons.OK, MessageBoxIcon.Error);
                 ITools.Log.Write("tesseract ocr hiba");
@@ -308,24 +324,26 @@ namespace QuaveDor
             // PictureBox and re-saved as JPEG under tempfiles in the working directory. fname's
             // last four characters are dropped, so a three-letter extension with its dot is
             // assumed.
-            if (!path.ToLower().EndsWith("jpg") && !path.ToLower().EndsWith("jpeg") && !path.ToLower().EndsWith("jpe"))
-            {
-                ITools.Log.Write(path.Split('\\').Last() + " konvertálása jpg-be");
-                PictureBox pbtmp = new PictureBox();
-                pbtmp.Load(path);
-                
-                path2 = Path.Combine(System.Environment.CurrentDirectory, "tempfiles", fname.Substring(0,(fname.Length-4) )+ ".jpg");
-                pbtmp.Image.Save(path2, System.Drawing.Imaging.ImageFormat.Jpeg);
-            }
-            else
-            {
-                path2 = path;
-            }
-            dv.Rows[n - 1].Cells[0].Value = fname;
-            dv.Rows[n - 1].Cells[1].Value = "1%";
-            
             try
             {
+                if (!path.ToLower().EndsWith("jpg") && !path.ToLower().EndsWith("jpeg") && !path.ToLower().EndsWith("jpe"))
+                {
+                    ITools.Log.Write(path.Split('\\').Last() + " konvertálása jpg-be");
+                    PictureBox pbtmp = new PictureBox();
+                    pbtmp.Load(path);
+                
+                    path2 = Path.Combine(System.Environment.CurrentDirectory, "tempfiles", fname.Substring(0,(fname.Length-4) )+ ".jpg");
+                    pbtmp.Image.Save(path2, System.Drawing.Imaging.ImageFormat.Jpeg);
+                    pbtmp.Image.Dispose();
+                    pbtmp.Dispose();
+                }
+                else
+                {
+                    path2 = path;
+                }
+                cell(0, fname);
+                d("1");
+            
                 ITools.Log.Write("Tesseract inicializálás");
                 using (TesseractEngine engine = new TesseractEngine(tessdata, "hun", EngineMode.Default))
                 {
@@ -336,7 +354,7 @@ namespace QuaveDor
                     using (Pix img = Pix.LoadFromFile(path2))
                     {
                         ITools.Log.Write("Tesseract felismerés indítása");
-                        dv.Rows[n - 1].Cells[1].Value = "2%";
+                        d("2");
                         using (Page page = engine.Process(img))
                         {
                             ITools.Log.Write("Tesseract szövegirány detektálása");
@@ -346,11 +364,11 @@ namespace QuaveDor
                                 ITools.Log.Write("Tesseract ocr futtatás: \n" + path2 + "\n" + DateTime.Now.ToLongTimeString());
                                 i = 3;
                                 timer2.Start();
-                                dv.Rows[n - 1].Cells[1].Value = "4%";
+                                d("4");
                                 ocrtext = page.GetText();
-                                dv.Rows[n - 1].Cells[1].Value = "98%";
+                                d("98");
                                 timer2.Stop();
-                                dv.Rows[n - 1].Cells[1].Value = "Karakterfelismerés befejezve";
+                                cell(1, "Karakterfelismerés befejezve");
                                 ITools.Log.Write("Tesseract ocr befejezve: \n" + path2 + "\n" + DateTime.Now.ToLongTimeString());
                             }
                         }
@@ -359,7 +377,7 @@ namespace QuaveDor
                     {
                         // This is a relative path, so it resolves against the process's current
                         // directory, like tempfiles above.
-                        path3=Path.Combine("tempfiles", Path.GetFileName(path2));
+                        path3=Path.Combine("tempfiles", Path.GetFileNameWithoutExtension(path2) + "2.jpg");
 
                         ITools.Log.Write("Tesseract szövegirány nemjó");
                         if (orientation == Tesseract.Orientation.PageRight)
@@ -385,7 +403,7 @@ namespace QuaveDor
                             using (Pix img = Pix.LoadFromFile(path3))
                             {
                                 ITools.Log.Write("Tesseract felismerés indítása");
-                                dv.Rows[n - 1].Cells[1].Value = "3%";
+                                d("3");
                                 using (Page page = engine.Process(img))
                                 {
                                     ITools.Log.Write("Tesseract szövegirány detektálása");
@@ -393,16 +411,16 @@ namespace QuaveDor
                                     if (orientation == Tesseract.Orientation.PageUp)
                                     {
                                         timer2.Start();
-                                        dv.Rows[n - 1].Cells[1].Value = "4%";
+                                        d("4");
                                         ITools.Log.Write("Tesseract ocr futtatás: \n" + path3 + "\n" + DateTime.Now.ToLongTimeString());
                                         i = 10;
                                         // The timer was already started three lines above, so this
                                         // second Start has no further effect.
                                         timer2.Start();
                                         ocrtext = page.GetText();
-                                        dv.Rows[n - 1].Cells[1].Value = "98%";
+                                        d("98");
                                         timer2.Stop();
-                                        dv.Rows[n - 1].Cells[1].Value = "Karakterfelismerés befejezve";
+                                        cell(1, "Karakterfelismerés befejezve");
                                         ITools.Log.Write("Tesseract ocr befejezve: \n" + path3 + "\n" + DateTime.Now.ToLongTimeString());
                                     }
                                 }
@@ -419,12 +437,12 @@ namespace QuaveDor
                     PicturesOcrForm.ocrresultdata tmpocrdata = default(PicturesOcrForm.ocrresultdata);
                     tmpocrdata.number = n - 1;
                     tmpocrdata.textfromocr = ocrtext;
-                    m2.ocrresults.Add(tmpocrdata);
-                    dv.Rows[n - 1].Cells[1].Value = "Karakterfelismerés befejezve";
-                    // Each worker thread adds to the shared list and compares counts without a
-                    // lock. The completion message therefore relies on only one thread seeing the
-                    // counts match.
-                    if (m2.ocrfilelist2.Count == m2.ocrresults.Count)
+                    int done;
+                    lock (m2.ocrresults) { m2.ocrresults.Add(tmpocrdata); done = m2.ocrresults.Count; }
+                    cell(1, "Karakterfelismerés befejezve");
+                    // Each worker thread adds to the shared list under its lock and keeps the count
+                    // it reached, so only the thread that adds the last result sees the counts match.
+                    if (m2.ocrfilelist2.Count == done)
                     {
                         int ocrfiller=0;
                         // forceex suppresses only the completion notice; the failed-pages notice
@@ -440,6 +458,7 @@ namespace QuaveDor
             }
             catch (Exception )
             {
+                timer2.Stop();
                 ITools.Log.Write("Tesseract ocr hiba " + n.ToString() + "oldal");
                 ITools.Log.Write("tesseract ocr hiba");
                 // A failed page still records an empty result so the batch count can reach its
@@ -447,19 +466,20 @@ namespace QuaveDor
                 PicturesOcrForm.ocrresultdata tmpocrdata = default(PicturesOcrForm.ocrresultdata);
                 tmpocrdata.number=n-1 ;
                 tmpocrdata.textfromocr = "";
-                m2.ocrresults.Add(tmpocrdata);
+                int done;
+                lock (m2.ocrresults) { m2.ocrresults.Add(tmpocrdata); done = m2.ocrresults.Count; }
                 // The grid update is guarded so that a grid failure here cannot stop the batch
                 // completion check below.
                 try
                 {
-                    dv.Rows[n - 1].Cells[1].Value = "Karakterfelismerés sikertelen";
+                    cell(1, "Karakterfelismerés sikertelen");
                 }
                 catch (Exception)
                 {
                 }
                 // The same completion check as in the try block, repeated so that a batch whose
                 // last page fails still produces its summary.
-                if (m2.ocrfilelist2.Count == m2.ocrresults.Count)
+                if (m2.ocrfilelist2.Count == done)
                 {
                     int ocrfiller = 0;
                     foreach (PicturesOcrForm.ocrresultdata ocrres in m2.ocrresults)

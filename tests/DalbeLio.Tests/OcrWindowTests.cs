@@ -16,15 +16,19 @@ namespace DalbeLio.Tests
         {
             IRSettings.Default.selected_ocr2 = 0;
             string dir = Pages.NewFolder("pictures");
-            string[] files = { "upright.jpg", "converted.png", "turned.jpg", "broken.jpg" };
+            string[] files = { "upright.jpg", "converted.png", "turned.jpg", "broken.jpg", "broken.png" };
             Pages.Draw(Path.Combine(dir, files[0]), "Kalapács", ImageFormat.Jpeg);
             Pages.Draw(Path.Combine(dir, files[1]), "Szekrény", ImageFormat.Png);
             Pages.Draw(Path.Combine(dir, files[2]), "Virágcserép", ImageFormat.Jpeg, true);
             File.WriteAllText(Path.Combine(dir, files[3]), "nem kép");
+            File.WriteAllText(Path.Combine(dir, files[4]), "nem kép");
 
             PicturesOcrForm form = new PicturesOcrForm();
             form.Show();
             form.AddPictures(files.Select(f => Path.Combine(dir, f)).ToArray());
+            DataGridView grid = Pages.Find<DataGridView>(form, "dataGridView1");
+            bool otherThread = false;
+            grid.CellValueChanged += (s, e) => otherThread |= grid.InvokeRequired;
             Pages.Click(form, "buttonStart");
             TextBox text = Pages.Find<TextBox>(form, "textBoxText");
             Pages.Wait(() => text.Text.Length > 0);
@@ -32,9 +36,11 @@ namespace DalbeLio.Tests
             int[] at = { text.Text.IndexOf("Kalapács"), text.Text.IndexOf("Szekrény"), text.Text.IndexOf("Virágcserép") };
             Assert.True(at[0] >= 0 && at[0] < at[1] && at[1] < at[2], text.Text);
             Assert.Equal("", form.ocrresults.Single(r => r.number == 3).textfromocr);
-            DataGridView grid = Pages.Find<DataGridView>(form, "dataGridView1");
+            Assert.Equal("", form.ocrresults.Single(r => r.number == 4).textfromocr);
+            Assert.False(otherThread, "a worker thread wrote the grid");
             Assert.Equal("Karakterfelismerés sikertelen", grid.Rows[3].Cells[1].Value);
-            Assert.Matches(new Regex(@"^\d{4}\.\d\d\.\d\d \d\d:\d\d:\d\d Tesseract ocr befejezve", RegexOptions.Multiline), File.ReadAllText("DalbeLio.log"));
+            Assert.Equal("Karakterfelismerés sikertelen", grid.Rows[4].Cells[1].Value);
+            Assert.Matches(new Regex(@"^\d{4}\.\d\d\.\d\d \d\d:\d\d:\d\d Tesseract ocr befejezve", RegexOptions.Multiline), Pages.Log());
             form.Close();
         }
 
@@ -73,6 +79,24 @@ namespace DalbeLio.Tests
             // Mono's registry of the stand-in, as the start command names it.
             Environment.SetEnvironmentVariable("MONO_REGISTRY_PATH", Path.Combine(Pages.Home(), "registry"));
             Pages.Draw(Path.Combine(dir, "page.jpg"), "Kalapács", ImageFormat.Jpeg);
+
+            // MODI.Document without its CLSID subkey is not installed.
+            string clsid = Path.Combine(Pages.Home(), "registry", "ClassesRoot", "modi.document", "clsid");
+            Directory.Move(clsid, clsid + ".off");
+            int logged = Pages.Log().Length;
+            try
+            {
+                PicturesOcrForm unregistered = new PicturesOcrForm();
+                unregistered.Show();
+                unregistered.AddPictures(new[] { Path.Combine(dir, "page.jpg") });
+                Pages.Click(unregistered, "buttonStart");
+                Pages.Wait(() => Pages.Log().Substring(logged).Contains("MODI nincs telepítve"), 30);
+                unregistered.Close();
+            }
+            finally
+            {
+                Directory.Move(clsid + ".off", clsid);
+            }
 
             PicturesOcrForm form = new PicturesOcrForm();
             form.Show();

@@ -21,6 +21,13 @@ namespace DalbeLio.Tests
             return Environment.CurrentDirectory;
         }
 
+        // The program's log, read while its threads may still be writing it.
+        public static string Log()
+        {
+            using (StreamReader log = new StreamReader(new FileStream("DalbeLio.log", FileMode.OpenOrCreate, FileAccess.Read, FileShare.ReadWrite)))
+                return log.ReadToEnd();
+        }
+
         public static string NewFolder(string name)
         {
             string dir = Path.Combine(Home(), name);
