@@ -115,19 +115,15 @@ namespace QuaveDor
 
 
         /// <summary>
-        /// Marshals the progress text onto the grid's UI thread through BeginInvoke, while the grid
-        /// has its window; a closed window's grid is left alone.
+        /// Shows the progress with a % sign in this page's status cell, through cell.
         /// </summary>
         private void d(string progress)
         {
-            MethodInvoker action = delegate
-            {
-                dv.Rows[n - 1].Cells[1].Value = progress.ToString() + "%";
-            };
-            if (dv.IsHandleCreated) dv.BeginInvoke(action);
+            cell(1, progress.ToString() + "%");
         }
         /// <summary>
-        /// Marshals a text into column c of this page's grid row, as d does for the progress.
+        /// Marshals a text into column c of this page's grid row on the grid's UI thread through
+        /// BeginInvoke, while the grid has its window; a closed window's grid is left alone.
         /// </summary>
         private void cell(int c, string text)
         {
