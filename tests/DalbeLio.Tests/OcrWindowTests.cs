@@ -29,7 +29,9 @@ namespace DalbeLio.Tests
             DataGridView grid = Pages.Find<DataGridView>(form, "dataGridView1");
             bool otherThread = false;
             grid.CellValueChanged += (s, e) => otherThread |= grid.InvokeRequired;
+            int logged = Pages.Log().Length;
             Pages.Click(form, "buttonStart");
+            Pages.Done(logged, files.Length);
             TextBox text = Pages.Find<TextBox>(form, "textBoxText");
             Pages.Wait(() => text.Text.Length > 0);
 
@@ -55,8 +57,10 @@ namespace DalbeLio.Tests
 
             MainScanWindow window = new MainScanWindow();
             window.Show();
+            int logged = Pages.Log().Length;
             Pages.Click(window, "buttonScan");
             Pages.Click(window, "buttonScan");
+            Pages.Done(logged, 2);
             TextBox text = Pages.Find<TextBox>(window, "textBoxText");
             Pages.Wait(() => text.Text.Length > 0);
 
@@ -90,7 +94,8 @@ namespace DalbeLio.Tests
                 unregistered.Show();
                 unregistered.AddPictures(new[] { Path.Combine(dir, "page.jpg") });
                 Pages.Click(unregistered, "buttonStart");
-                Pages.Wait(() => Pages.Log().Substring(logged).Contains("MODI nincs telepítve"), 30);
+                Pages.Done(logged, 1);
+                Assert.Contains("MODI nincs telepítve", Pages.Log().Substring(logged));
                 unregistered.Close();
             }
             finally
@@ -101,7 +106,9 @@ namespace DalbeLio.Tests
             PicturesOcrForm form = new PicturesOcrForm();
             form.Show();
             form.AddPictures(new[] { Path.Combine(dir, "page.jpg") });
+            logged = Pages.Log().Length;
             Pages.Click(form, "buttonStart");
+            Pages.Done(logged, 1);
             TextBox text = Pages.Find<TextBox>(form, "textBoxText");
             Pages.Wait(() => text.Text.Length > 0);
 

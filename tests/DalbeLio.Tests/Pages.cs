@@ -3,6 +3,7 @@ using System.Drawing;
 using System.Drawing.Imaging;
 using System.IO;
 using System.Linq;
+using System.Text.RegularExpressions;
 using System.Threading;
 using System.Windows.Forms;
 using Xunit;
@@ -82,6 +83,29 @@ namespace DalbeLio.Tests
                     if (f != owner && f.GetType().Name.Contains("MessageBox") && !f.InvokeRequired) f.Close();
             };
             closer.Start();
+        }
+
+        // Waits, without running this thread's messages, until the log after its first `logged`
+        // characters tells that `pages` pages were done with. The program's threads show their
+        // message boxes meanwhile; each box is closed on its own thread, so no window of this
+        // thread is drawn while another thread draws.
+        public static void Done(int logged, int pages)
+        {
+            DateTime end = DateTime.Now.AddSeconds(240);
+            while (Regex.Matches(Log().Substring(logged), "oldal feldolgozva").Count < pages)
+            {
+                Assert.True(DateTime.Now < end, "timed out");
+                try
+                {
+                    foreach (Form f in Application.OpenForms.Cast<Form>().ToArray())
+                        if (f.GetType().Name.Contains("MessageBox") && f.Visible) f.BeginInvoke((MethodInvoker)f.Close);
+                }
+                catch (InvalidOperationException)
+                {
+                    // A box opened or closed meanwhile: the next round takes it.
+                }
+                Thread.Sleep(200);
+            }
         }
     }
 }
