@@ -69,7 +69,7 @@ namespace DalbeLio.Tests
             Assert.Contains("Szekrény", File.ReadAllText(Path.Combine(scans, "002.txt")));
             Assert.True(text.Text.IndexOf("Kalapács") < text.Text.IndexOf("Szekrény"), text.Text);
 
-            Pages.CloseMessageBoxes(window);
+            Pages.CloseMessageBoxes();
             Pages.Click(window, "buttonScan");
             Assert.Equal(2, Pages.Find<DataGridView>(window, "dataGridView1").Rows.Count);
             window.Close();

@@ -73,38 +73,40 @@ namespace DalbeLio.Tests
             }
         }
 
-        // Closes the message boxes that this thread shows, so that the test goes on.
-        public static void CloseMessageBoxes(Form owner)
+        // Closes the message boxes that this thread shows, while it runs its messages, so that the
+        // test goes on.
+        public static void CloseMessageBoxes()
         {
             System.Windows.Forms.Timer closer = new System.Windows.Forms.Timer { Interval = 200 };
-            closer.Tick += (s, e) =>
-            {
-                foreach (Form f in Application.OpenForms.Cast<Form>().ToList())
-                    if (f != owner && f.GetType().Name.Contains("MessageBox") && !f.InvokeRequired) f.Close();
-            };
+            closer.Tick += (s, e) => CloseBoxes();
             closer.Start();
         }
 
         // Waits, without running this thread's messages, until the log after its first `logged`
         // characters tells that `pages` pages were done with. The program's threads show their
-        // message boxes meanwhile; each box is closed on its own thread, so no window of this
-        // thread is drawn while another thread draws.
+        // message boxes meanwhile, so no window of this thread is drawn while another thread draws.
         public static void Done(int logged, int pages)
         {
             DateTime end = DateTime.Now.AddSeconds(240);
             while (Regex.Matches(Log().Substring(logged), "oldal feldolgozva").Count < pages)
             {
                 Assert.True(DateTime.Now < end, "timed out");
-                try
-                {
-                    foreach (Form f in Application.OpenForms.Cast<Form>().ToArray())
-                        if (f.GetType().Name.Contains("MessageBox") && f.Visible) f.BeginInvoke((MethodInvoker)f.Close);
-                }
-                catch (InvalidOperationException)
-                {
-                    // A box opened or closed meanwhile: the next round takes it.
-                }
+                CloseBoxes();
                 Thread.Sleep(200);
+            }
+        }
+
+        // Closes each shown message box on the thread that shows it.
+        private static void CloseBoxes()
+        {
+            try
+            {
+                foreach (Form f in Application.OpenForms.Cast<Form>().ToArray())
+                    if (f.GetType().Name.Contains("MessageBox") && f.Visible) f.BeginInvoke((MethodInvoker)f.Close);
+            }
+            catch (InvalidOperationException)
+            {
+                // A box opened or closed meanwhile: the next round takes it.
             }
         }
     }
