@@ -84,7 +84,7 @@ namespace QuaveDor
                          i += r.Next(0, 4);
                      }
                  // Row n-1 is this page's grid row, so n is one-based.
-                 d(i.ToString());
+                 showprogress(i.ToString());
             }
              catch (Exception )
              {
@@ -117,9 +117,9 @@ namespace QuaveDor
         /// <summary>
         /// Shows the progress with a % sign in this page's status cell, through cell.
         /// </summary>
-        private void d(string progress)
+        private void showprogress(string progress)
         {
-            cell(1, progress.ToString() + "%");
+            cell(1, progress + "%");
         }
         /// <summary>
         /// Marshals a text into column c of this page's grid row on the grid's UI thread through
@@ -186,7 +186,7 @@ namespace QuaveDor
                 {
                     // Before recognition this cell shows the page number followed by %, not a
                     // progress figure.
-                    d(n.ToString());
+                    showprogress(n.ToString());
                     engine.DefaultPageSegMode = PageSegMode.Auto;
                     Tesseract.Orientation orientation = Tesseract.Orientation.PageUp;
                     float confidence;
@@ -268,7 +268,7 @@ namespace QuaveDor
                                         page.DetectBestOrientation(out orientation, out confidence);
 
                                         ocrtext = "\n\n";
-                                        d("2");
+                                        showprogress("2");
                                         if (orientation == Tesseract.Orientation.PageUp)
                                         {
                                             timer2.Start();
@@ -338,7 +338,7 @@ namespace QuaveDor
                     path2 = path;
                 }
                 cell(0, fname);
-                d("1");
+                showprogress("1");
             
                 ITools.Log.Write("Tesseract inicializálás");
                 using (TesseractEngine engine = new TesseractEngine(tessdata, "hun", EngineMode.Default))
@@ -350,7 +350,7 @@ namespace QuaveDor
                     using (Pix img = Pix.LoadFromFile(path2))
                     {
                         ITools.Log.Write("Tesseract felismerés indítása");
-                        d("2");
+                        showprogress("2");
                         using (Page page = engine.Process(img))
                         {
                             ITools.Log.Write("Tesseract szövegirány detektálása");
@@ -360,9 +360,9 @@ namespace QuaveDor
                                 ITools.Log.Write("Tesseract ocr futtatás: \n" + path2 + "\n" + DateTime.Now.ToLongTimeString());
                                 i = 3;
                                 timer2.Start();
-                                d("4");
+                                showprogress("4");
                                 ocrtext = page.GetText();
-                                d("98");
+                                showprogress("98");
                                 timer2.Stop();
                                 cell(1, "Karakterfelismerés befejezve");
                                 ITools.Log.Write("Tesseract ocr befejezve: \n" + path2 + "\n" + DateTime.Now.ToLongTimeString());
@@ -399,7 +399,7 @@ namespace QuaveDor
                             using (Pix img = Pix.LoadFromFile(path3))
                             {
                                 ITools.Log.Write("Tesseract felismerés indítása");
-                                d("3");
+                                showprogress("3");
                                 using (Page page = engine.Process(img))
                                 {
                                     ITools.Log.Write("Tesseract szövegirány detektálása");
@@ -407,14 +407,14 @@ namespace QuaveDor
                                     if (orientation == Tesseract.Orientation.PageUp)
                                     {
                                         timer2.Start();
-                                        d("4");
+                                        showprogress("4");
                                         ITools.Log.Write("Tesseract ocr futtatás: \n" + path3 + "\n" + DateTime.Now.ToLongTimeString());
                                         i = 10;
                                         // The timer was already started three lines above, so this
                                         // second Start has no further effect.
                                         timer2.Start();
                                         ocrtext = page.GetText();
-                                        d("98");
+                                        showprogress("98");
                                         timer2.Stop();
                                         cell(1, "Karakterfelismerés befejezve");
                                         ITools.Log.Write("Tesseract ocr befejezve: \n" + path3 + "\n" + DateTime.Now.ToLongTimeString());
