@@ -28,7 +28,7 @@ namespace QuaveDor
         private PicturesOcrForm m2;
         private bool ocrend;
         int v;
-        int i;
+        int timerprogress;
         public DexOcrTESSERACT(int _n, DataGridView _d, string _p, MainScanWindow _m)
         {
             v = 1;
@@ -57,7 +57,7 @@ namespace QuaveDor
             timer2.Elapsed += new ElapsedEventHandler(this.Timer2_Elapsed);
             m2 = _m;
             ocrend = false;
-            i = 5;
+            timerprogress = 5;
         }
 
         /// <summary>
@@ -70,21 +70,21 @@ namespace QuaveDor
         {
             try
             {
-                 if (i < 70)
+                 if (timerprogress < 70)
                     {
                         // A new Random created for each tick gets a time-based seed, so ticks that
                         // are close together can draw the same value.
                         Random r = new Random();
-                        i += r.Next(0, 2);
-                        i++;
+                        timerprogress += r.Next(0, 2);
+                        timerprogress++;
                     }
                  else
                      {
                          Random r = new Random();
-                         i += r.Next(0, 4);
+                         timerprogress += r.Next(0, 4);
                      }
                  // Row n-1 is this page's grid row, so n is one-based.
-                 showprogress(i.ToString());
+                 showprogress(timerprogress.ToString());
             }
              catch (Exception )
              {
@@ -135,18 +135,18 @@ namespace QuaveDor
         }
         /// <summary>
         /// Rotates a clone of the source image and writes it to dest as JPEG. Any existing dest
-        /// file is deleted first, so Save does not fail on it. d must be 90, 180 or 270; any other
+        /// file is deleted first, so Save does not fail on it. degrees must be 90, 180 or 270; any other
         /// value saves the image unrotated.
         /// </summary>
-        private void rotateimage(string source, string dest, int d)
+        private void rotateimage(string source, string dest, int degrees)
         {
             PictureBox tmppic = new PictureBox();
             Image myImage = Image.FromFile(source);
             tmppic.Image = (Image)myImage.Clone();
             Image imgtorotate = tmppic.Image;
-            if (d == 90) imgtorotate.RotateFlip(RotateFlipType.Rotate90FlipNone);
-            if (d == 180) imgtorotate.RotateFlip(RotateFlipType.Rotate180FlipNone);
-            if (d == 270) imgtorotate.RotateFlip(RotateFlipType.Rotate270FlipNone);
+            if (degrees == 90) imgtorotate.RotateFlip(RotateFlipType.Rotate90FlipNone);
+            if (degrees == 180) imgtorotate.RotateFlip(RotateFlipType.Rotate180FlipNone);
+            if (degrees == 270) imgtorotate.RotateFlip(RotateFlipType.Rotate270FlipNone);
             tmppic.Image = imgtorotate;
             if (File.Exists(dest)) File.Delete(dest);
             tmppic.Image.Save(dest, System.Drawing.Imaging.ImageFormat.Jpeg);
@@ -204,9 +204,9 @@ namespace QuaveDor
                                     {
                                         ITools.Log.Write("Tesseract szövegirány jó");
                                         ocrtext = "\n\n";
-                                        // i is the starting value for the fake progress that
+                                        // timerprogress is the starting value for the fake progress that
                                         // timer2 advances while GetText runs.
-                                        i = 3;
+                                        timerprogress = 3;
                                         timer2.Start();
                                         ocrtext += page.GetText();
                                         timer2.Stop();
@@ -358,7 +358,7 @@ namespace QuaveDor
                             if (orientation == Tesseract.Orientation.PageUp)
                             {
                                 ITools.Log.Write("Tesseract ocr futtatás: \n" + path2 + "\n" + DateTime.Now.ToLongTimeString());
-                                i = 3;
+                                timerprogress = 3;
                                 timer2.Start();
                                 showprogress("4");
                                 ocrtext = page.GetText();
@@ -409,7 +409,7 @@ namespace QuaveDor
                                         timer2.Start();
                                         showprogress("4");
                                         ITools.Log.Write("Tesseract ocr futtatás: \n" + path3 + "\n" + DateTime.Now.ToLongTimeString());
-                                        i = 10;
+                                        timerprogress = 10;
                                         // The timer was already started three lines above, so this
                                         // second Start has no further effect.
                                         timer2.Start();
