@@ -27,11 +27,11 @@ namespace QuaveDor
         private MainScanWindow m;
         private PicturesOcrForm m2;
         private bool ocrend;
-        int v;
+        int mode;
         int timerprogress;
         public DexOcrTESSERACT(int _n, DataGridView _d, string _p, MainScanWindow _m)
         {
-            v = 1;
+            mode = 1;
             dv = _d;
             n = _n;
             path = _p;
@@ -47,7 +47,7 @@ namespace QuaveDor
         }
         public DexOcrTESSERACT(int _n, DataGridView _d, string _p, string f, PicturesOcrForm _m)
         {
-            v = 2;
+            mode = 2;
             dv = _d;
             n = _n;
             path = _p;
@@ -93,19 +93,19 @@ namespace QuaveDor
         }     
 
         /// <summary>
-        /// v is set by the constructor that was used: 1 writes a text file and raises
+        /// mode is set by the constructor that was used: 1 writes a text file and raises
         /// MainScanWindow's counter, and 2 collects results into PicturesOcrForm. Each call starts
         /// a new background thread and does not wait for it.
         /// </summary>
         public void doOCRTesseract()
         {
-            if (v == 1)
+            if (mode == 1)
             {
 
                 thread_tesseractocrfiles = new Thread(new ThreadStart(tesseractocrfile_thread));
                 thread_tesseractocrfiles.Start();
             }
-            if (v == 2)
+            if (mode == 2)
             {
 
                 thread_tesseractocrfiles = new Thread(new ThreadStart(tesseractocrfile_thread_2));
