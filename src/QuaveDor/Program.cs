@@ -17,9 +17,9 @@ namespace QuaveDor
             System.Windows.Forms.Application.EnableVisualStyles();
             System.Windows.Forms.Application.SetCompatibleTextRenderingDefault(false);
             Mutex ProgramMutex;
-            Process[] proceses = Process.GetProcesses();
+            Process[] processes = Process.GetProcesses();
             int count = 0;
-            foreach (Process p in proceses)
+            foreach (Process p in processes)
             {
                 if (p.ProcessName.ToLower().Contains("dalbelio"))
                     count++;
