@@ -12,7 +12,7 @@ namespace MODI
         miLANG_HUNGARIAN
     }
 
-    public delegate void _IDocumentEvents_OnOCRProgressEventHandler(int Progress, ref bool Cancel);
+    public delegate void _IDocumentEvents_OnOCRProgressEventHandler(int progress, ref bool cancel);
 
     /// <summary>
     /// A document of one picture. OCR reads it with tessdata/hun.traineddata under the working
@@ -27,22 +27,22 @@ namespace MODI
 
         public event _IDocumentEvents_OnOCRProgressEventHandler OnOCRProgress;
 
-        public void Create(string FileName)
+        public void Create(string fileName)
         {
-            if (!File.Exists(FileName)) throw new FileNotFoundException("A kép nem található.", FileName);
-            file = FileName;
+            if (!File.Exists(fileName)) throw new FileNotFoundException("A kép nem található.", fileName);
+            file = fileName;
             Images.Add(new Image());
         }
 
-        public void OCR(MiLANGUAGES LangId, bool OCROrientImage, bool OCRStraightenImage)
+        public void OCR(MiLANGUAGES language, bool orient, bool straighten)
         {
             using (TesseractEngine engine = new TesseractEngine(Path.Combine(Environment.CurrentDirectory, "tessdata"), "hun", EngineMode.Default))
             {
                 engine.DefaultPageSegMode = PageSegMode.Auto;
                 Pix pix = Pix.LoadFromFile(file);
                 Progress(10);
-                if (OCRStraightenImage) pix = Replace(pix, pix.Deskew());
-                if (OCROrientImage)
+                if (straighten) pix = Replace(pix, pix.Deskew());
+                if (orient)
                 {
                     int degrees;
                     float confidence;
@@ -56,7 +56,7 @@ namespace MODI
             }
         }
 
-        public void Close(bool SaveCall)
+        public void Close(bool save)
         {
             Images.Clear();
             file = null;
